@@ -18,8 +18,7 @@ namespace Torritix.Obviria.Update.Operations.Domain
         /// </summary>        
         public static bool IsEmpty
         {
-            // Clear stores string.Empty, which is the exact value this check compares against.
-            get { return ServiceCfg.Eventing.SelfUpdateInfo == string.Empty; }
+            get { return string.IsNullOrEmpty(ServiceCfg.Eventing.SelfUpdateInfo); }
         }
 
         /// <summary>

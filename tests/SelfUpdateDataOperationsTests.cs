@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Torritix.Obviria.Update.Operations.Domain;
 using Xunit;
@@ -42,6 +43,9 @@ namespace Torritix.Obviria.Update.Tests
         [Fact]
         public void ClearEmptiesTheRecordAndIsEmptyTellsIt()
         {
+            File.Delete(Path.Combine(AppContext.BaseDirectory, "SelfUpdateInfo.json"));
+            Assert.True(SelfUpdateDataOperations.IsEmpty);
+            Assert.Null(SelfUpdateDataOperations.Get());
             SelfUpdateDataOperations.Reset(Packages("a"));
             Assert.False(SelfUpdateDataOperations.IsEmpty);
             SelfUpdateDataOperations.Clear();
